@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Player_Explosion_5 : MonoBehaviour {
+	
+	float Destroy_Time = 1f;
+	
+	void Start () {
+		// Converts the lifetime into an absolute time since the level loaded.
+		Destroy_Time += Time.timeSinceLevelLoad;
+	}
+
+	void Update () {
+		if (Destroy_Time < Time.timeSinceLevelLoad) { 
+			Destroy (gameObject);
+		}
+	}
+}
