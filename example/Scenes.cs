@@ -72,7 +72,7 @@ public static class Scenes
 		pattern7.Explosion_pat_7 = weaponExplosion;
 		Boss_Pattern_8 pattern8 = Prefab<Boss_Pattern_8>(prefabs, "Pattern_8");
 		Boss_Pattern_9 pattern9 = Prefab<Boss_Pattern_9>(prefabs, "Pattern_9");
-		Prefab<Boss_Pattern_9_prefab>(prefabs, "Pattern_9");
+		pattern9.PrefabWeapon = Prefab<Boss_Pattern_9_prefab>(prefabs, "Pattern_9").gameObject;
 		Boss_Pattern_10 pattern10 = Prefab<Boss_Pattern_10>(prefabs, "Pattern_10");
 		Boss_Pattern_11 pattern11 = Prefab<Boss_Pattern_11>(prefabs);
 		pattern11.prefab = Prefab<Boss_Pattern_11_prefab>(prefabs, "Pattern_11", 0.2f).gameObject;

@@ -20,7 +20,6 @@ public class Boss_Pattern_2_Top : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The stage slot LV2_2 also fires this pattern on values 2 and 3, unlike the other slots.
 		if (Boss_S.ran_LV1 == 4) {
 			if (Boss_S.ran_type_LV1 == 1)
 			{
@@ -30,7 +29,7 @@ public class Boss_Pattern_2_Top : MonoBehaviour {
 			if (Boss_S.ran_type_LV2 == 1) {
 				Pattern_2_Top();
 			}
-		} else if (Boss_S.ran_LV2_2 == 2 || Boss_S.ran_LV2_2 == 3) {
+		} else if (Boss_S.ran_LV2_2 == 4) {
 			if (Boss_S.ran_type_LV2_2 == 1) {
 				Pattern_2_Top();
 			}

@@ -113,9 +113,9 @@ public class Boss_S : MonoBehaviour {
 		ani = GameObject.Find ("Boss").GetComponent<Animator> ();
 		Attack = false;
 		Health = 100000;
-		// A missing PlayerPrefs key returns 0, so these shots then do no damage.
-		Damage_left = PlayerPrefs.GetInt ("Boss_S Damage_left");
-		Damage_right = PlayerPrefs.GetInt ("Boss_S Damage_right");
+		// A missing PlayerPrefs key gives 100 damage a shot.
+		Damage_left = PlayerPrefs.GetInt ("Boss_S Damage_left", 100);
+		Damage_right = PlayerPrefs.GetInt ("Boss_S Damage_right", 100);
 		Boss_Super_Time = true;
 
 		ran_LV1 = 0;
@@ -331,9 +331,9 @@ public class Boss_S : MonoBehaviour {
 				{
 					ran_type_LV3_3 = Random.Range (1, 4);
 				}
-				else if (ran_LV3_2 == 2)
+				else if (ran_LV3_3 == 2)
 				{
-					ran_LV3_2 = Random.Range (1, 5);
+					ran_LV3_3 = Random.Range (1, 5);
 				}
 				else if (ran_LV3_3 == 3)
 				{

@@ -144,11 +144,11 @@ public class Player_S : MonoBehaviour
 			timeImpactStart = Time.timeSinceLevelLoad;
 		}
 
-		// Only slows the craft; Damage_Weapon5 is never applied here.
 		if (other.tag == "Pattern_5")
 		{
 			Destroy(other.gameObject);
 			Exp_5();
+			Damage(Damage_Weapon5);
 			Main_Vibration_on_off.Vib_onoff();
 			audio.PlayOneShot(Player_Imapct);
 			Slow = true;
@@ -244,12 +244,12 @@ public class Player_S : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		halfHeight = Screen.height * 0.5f;
+		halfHeight = Screen.width * 0.5f;
 		Slow = false;
 		Stun = false;
 		Potion = false;
 		renderer.material.SetColor("_Color", Color.white);
-		Health = PlayerPrefs.GetInt("Player_S Plyer_health");
+		Health = PlayerPrefs.GetInt("Player_S Plyer_health", 100);
 		Super_gauge = 0;
 	}
 	
@@ -263,8 +263,7 @@ public class Player_S : MonoBehaviour
 			if(Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary || Input.GetTouch (0).phase == TouchPhase.Began)
 			{
 			Vector3 wp = Input.GetTouch (0).position;
-			// The touch x position is compared against half the screen height, not its width, so
-			// the split point depends on the screen height.
+			// A touch on the left half of the screen turns left, on the right half right.
 			if(wp.x < halfHeight )
 				{
 					h = -1.0f;

@@ -23,10 +23,9 @@ public class Player_left : MonoBehaviour {
 	void Start () 
 	{
 		nextTime = Time.timeSinceLevelLoad;
-		halfHeight = Screen.height * 0.5f;
-		// Level 0 matches no band here, unlike the right side, so the default sprite stays until
-		// level 1.
-		if(Main_LeftAttack_Level.LeftAttack_Level > 0 && Main_LeftAttack_Level.LeftAttack_Level<=10)
+		halfHeight = Screen.width * 0.5f;
+		// Selects the sprite in bands of ten levels, with level 0 included in the first band.
+		if(Main_LeftAttack_Level.LeftAttack_Level >= 0 && Main_LeftAttack_Level.LeftAttack_Level<=10)
 		{
 			GameObject.Find("Player_left").GetComponent<SpriteRenderer>().sprite = left_Level_1;
 		}
@@ -58,7 +57,7 @@ public class Player_left : MonoBehaviour {
 		float h = Input.GetAxis ("Horizontal"); //0 : none, 1 : right, -1 : left
 
 		
-		// Touch splits the screen at half its height, the same rule Player_S uses, so both scripts
+		// Touch splits the screen at half its width, the same rule Player_S uses, so both scripts
 		// agree on the direction.
 		if(Input.touchCount > 0 && (Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary || Input.GetTouch (0).phase == TouchPhase.Began))
 		{

@@ -22,7 +22,7 @@ public class Player_right : MonoBehaviour {
 	void Start () 
 	{
 		nextTime = Time.timeSinceLevelLoad;
-		halfHeight = Screen.height * 0.5f;
+		halfHeight = Screen.width * 0.5f;
 		// Selects the sprite in bands of ten levels, with level 0 included in the first band;
 		// levels above 60 keep the default sprite.
 		if(Main_RightAttack_Level.RightAttack_Level >= 0 && Main_RightAttack_Level.RightAttack_Level<=10)

@@ -30,12 +30,24 @@ static class Play
 		return Printed(() => Engine.LoadLevel(scene)) + Run(commands);
 	}
 
+	/// <summary>The title's Start: after it the game scene is new, its first frame not yet run.</summary>
+	public static string Game(params string[] commands) =>
+		From("intro_ver0.1", "wait 0.04", "click Start", "wait 0.04") + Run(commands);
+
+	/// <summary>A copy of a prefab template, as the game's scripts make them.</summary>
+	public static GameObject Spawn(string template, Vector3 position) => (GameObject)UnityEngine.Object.Instantiate(
+		Engine.Objects.First(o => o.name == template), position, Quaternion.identity);
+
+	public static T Get<T>(string name) where T : class => GameObject.Find(name).GetComponent<T>();
+
+	public static int Count(string name) => Engine.Objects.Count(o => o.name == name);
+
 	public static string Run(params string[] commands) => Printed(() =>
 	{
 		foreach (string command in commands) Program.Run(command);
 	});
 
-	static string Printed(Action action)
+	public static string Printed(Action action)
 	{
 		TextWriter console = Console.Out;
 		StringWriter printed = new StringWriter();
