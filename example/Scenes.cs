@@ -37,6 +37,7 @@ public static class Scenes
 		Add<KRW30000_INAPP>(Make("KRW30000", store.transform));
 		Store_False close = Add<Store_False>(Make("Store_Close", store.transform));
 		close.Detail_Store = store;
+		close.Store_button = button;
 
 		GameObject frame = Make("Main_BackFrame");
 		Add<Main_Cancel_Button>(Make("Cancel", frame.transform)).Main_BackFrame = frame;

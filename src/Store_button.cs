@@ -3,14 +3,14 @@ using UnityEngine;
 public class Store_button : MonoBehaviour {
 
 	public GameObject Detail_Store;
-	int Store;
+	public int Store;
 	int Number;
 	public AudioClip Button_Sound;
 
 	void Update()
 	{
-		// Update applies the Store state every frame, so any other script changing the panel's
-		// active state is overridden.
+		// Update applies the Store state every frame, so the panel's close button (Store_False)
+		// closes it through this state.
 		if(Store == 0)
 		{
 			Number = 1;
