@@ -40,7 +40,6 @@ namespace UnityEngine
 		static void Save()
 		{
 			if (file == null) return;
-			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
 			File.WriteAllLines(file, values.Select(p => p.Key + "\t" + p.Value));
 		}
 	}
