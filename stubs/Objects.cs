@@ -79,10 +79,10 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls the named method on every behaviour of this object.</summary>
-		public void SendMessage(string methodName)
+		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (Component component in components.ToArray())
-				if (component is MonoBehaviour) Engine.Send(component, methodName);
+				if (component is MonoBehaviour) Engine.Send(component, methodName, value);
 		}
 	}
 
