@@ -76,7 +76,7 @@ public static class Program
 		}
 	}
 
-	/// <summary>A button press: the button's ChangeToScene, then one frame.</summary>
+	/// <summary>A button press inside one frame: the button's ChangeToScene, as the event system presses it.</summary>
 	static void Click(string name)
 	{
 		GameObject button = GameObject.Find(name);
@@ -85,8 +85,7 @@ public static class Program
 			Console.WriteLine("[error] no active object " + name);
 			return;
 		}
-		button.SendMessage("ChangeToScene");
-		Engine.Frame();
+		Engine.Frame(() => button.SendMessage("ChangeToScene"));
 	}
 
 	static void Show()

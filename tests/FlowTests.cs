@@ -96,6 +96,11 @@ public class FlowTests
 		Assert.Contains("[scene] Game_ver0.2", Play.Run("click Replay"));
 		Assert.Contains("[ad] interstitial shown", Die());
 		Assert.Equal(2, PlayerPrefs.GetInt("KillBoss Player Time"));
+
+		// The press comes after the paused frame's triggers: a hazard on the craft does not end it again.
+		Play.Spawn("Boss_Pattern_2", GameObject.Find("Player").transform.position);
+		Assert.Contains("[scene] intro_ver0.1", Play.Run("click Main", "wait 0.1"));
+		Assert.Equal(2, PlayerPrefs.GetInt("KillBoss Player Time"));
 	}
 
 	[Fact]
@@ -141,7 +146,7 @@ public class FlowTests
 		Assert.False(Shown("Pause_UI"));
 		Assert.Equal("0.5", Text("TimeCheck"));
 
-		printed = Play.Run("click Pause", "wait 0.1", "click Main", "wait 0.1");
+		printed = Play.Run("click Pause", "click Main", "wait 0.1");
 		Assert.Contains("[ad] interstitial shown", printed);
 		Assert.Contains("[scene] intro_ver0.1", printed);
 	}
