@@ -92,12 +92,22 @@ public static class Program
 	{
 		GameObject[] active = Engine.Objects.Where(o => o.activeInHierarchy).ToArray();
 		Console.WriteLine("scene " + Engine.LevelName + " at " + Time.timeSinceLevelLoad.ToString("0.0", CultureInfo.InvariantCulture) + " s");
+		GameObject player = active.FirstOrDefault(o => o.tag == "Player");
+		if (player != null) Console.WriteLine("  player at (" + player.transform.position.x.ToString("0.00", CultureInfo.InvariantCulture)
+			+ ", " + player.transform.position.y.ToString("0.00", CultureInfo.InvariantCulture) + ")");
 		foreach (GameObject o in active)
 		{
 			Text text = o.GetComponent<Text>();
 			if (text != null) Console.WriteLine("  text " + o.name + ": " + text.text);
 			Scrollbar bar = o.GetComponent<Scrollbar>();
 			if (bar != null) Console.WriteLine("  bar " + o.name + ": " + bar.size.ToString("0.000", CultureInfo.InvariantCulture));
+			SpriteRenderer sprite = o.GetComponent<SpriteRenderer>();
+			if (sprite != null && sprite.sprite != null) Console.WriteLine("  sprite " + o.name + ": " + sprite.sprite.name);
+			Color color = o.renderer != null ? o.renderer.material.color : Color.white;
+			if (!color.Equals(Color.white)) Console.WriteLine("  color " + o.name + ": ("
+				+ string.Join(", ", new[] { color.r, color.g, color.b, color.a }.Select(v => Math.Round(v * 255))) + ")");
+			Animator animator = o.GetComponent<Animator>();
+			if (animator != null && animator.BoolsOn.Any()) Console.WriteLine("  animations " + o.name + ": " + string.Join(", ", animator.BoolsOn));
 		}
 		Console.WriteLine("  objects: " + string.Join(", ", active.GroupBy(o => o.name)
 			.Select(g => g.Count() == 1 ? g.Key : g.Key + " x" + g.Count())));

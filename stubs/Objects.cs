@@ -2,6 +2,7 @@
 // components that the scripts use. Sounds are printed as "[sound] CLIP".
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -195,6 +196,7 @@ namespace UnityEngine
 			bools[name] = value;
 		}
 
-		public bool GetBool(string name) => bools.TryGetValue(name, out bool value) && value;
+		/// <summary>The names of the bools that are on, for the host's screen.</summary>
+		public IEnumerable<string> BoolsOn => bools.Where(b => b.Value).Select(b => b.Key);
 	}
 }

@@ -81,11 +81,10 @@ public class FightTests
 	public void TheBossFiresThePatternItPicksAndAnimatesIt()
 	{
 		Play.Game("wait 3");
-		Animator animator = Play.Get<Animator>("Boss");
-		int[] started = Enumerable.Range(1, 11).Where(n => animator.GetBool("Pattern_" + n)).ToArray();
+		string[] started = Play.Get<Animator>("Boss").BoolsOn.ToArray();
 
 		Assert.NotEmpty(started);
-		Assert.Contains(started, n => Play.Count("Boss_Pattern_" + n + "(Clone)") > 0);
+		Assert.Contains(started, pattern => Play.Count("Boss_" + pattern + "(Clone)") > 0);
 		Assert.False(Boss_S.Boss_Super_Time);
 	}
 
