@@ -11,7 +11,7 @@ public class Boss_Pattern_1_prefab : MonoBehaviour {
 	private float deadHeight_down = -3.5f;
 
 	private float endTime = 2.0f;
-	private int rotation = 10;
+	private int rotation = 300;
 
 	// Use this for initialization
 	void Start () {
@@ -24,9 +24,9 @@ public class Boss_Pattern_1_prefab : MonoBehaviour {
 		// Moves along its own rotated up axis, so the spin below makes the path curve.
 		transform.Translate (Vector3.up * speed * Time.deltaTime);
 
-		// A fixed 10 degrees per frame, not scaled by deltaTime, so the turn rate follows the
-		// frame rate.
-		transform.Rotate (Vector3.back * rotation);
+		// 300 degrees a second (10 a frame at 30 frames a second), scaled by deltaTime like the
+		// movement, so the path is the same at any frame rate.
+		transform.Rotate (Vector3.back * rotation * Time.deltaTime);
 		
 		// The projectile expires 2 s after spawning, even if it is still inside the bounds.
 		if (attackTime < Time.timeSinceLevelLoad) {

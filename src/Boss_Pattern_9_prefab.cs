@@ -11,7 +11,7 @@ public class Boss_Pattern_9_prefab : MonoBehaviour {
 	float deadHeight_up   = 3.5f;
 	float deadHeight_down = -3.5f;
 	
-	int rotation = 10;
+	int rotation = 300;
 	
 	void Start(){
 		attackTime = Time.timeSinceLevelLoad + endTime;
@@ -22,8 +22,9 @@ public class Boss_Pattern_9_prefab : MonoBehaviour {
 		// than running straight.
 		transform.Translate(Vector3.up * speed * Time.deltaTime);
 
-		// The 10° spin is per frame, not per second, so the curl depends on frame rate.
-		transform.Rotate(Vector3.left * rotation);
+		// The spin is 300° a second (10° a frame at 30 frames a second), scaled by deltaTime, so
+		// the curl does not depend on frame rate.
+		transform.Rotate(Vector3.left * rotation * Time.deltaTime);
 
 		// Two seconds of life usually ends the shot before it reaches the ±3.5 edge.
 		if (attackTime < Time.timeSinceLevelLoad){

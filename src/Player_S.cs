@@ -275,9 +275,8 @@ public class Player_S : MonoBehaviour
 			}		
 			else // for safe use
 			{
-				// GetTouch(1) is only valid with at least two touches, so this line relies on a
-				// second touch being present.
-				if(Input.GetTouch (0).phase == TouchPhase.Ended || Input.GetTouch (1).phase == TouchPhase.Ended || Input.GetTouch (1).phase == TouchPhase.Began)
+				// GetTouch(1) is only valid with at least two touches, so it is read only then.
+				if(Input.GetTouch (0).phase == TouchPhase.Ended || Input.touchCount > 1 && (Input.GetTouch (1).phase == TouchPhase.Ended || Input.GetTouch (1).phase == TouchPhase.Began))
 				{
 				init_accel = 0.5f;
 				}

@@ -125,9 +125,16 @@ public class FlowTests
 	[Fact]
 	public void PauseStopsTimeUntilUnpause()
 	{
-		Play.Game("wait 1", "click Pause", "wait 1");
+		Play.Game("wait 1");
+		Transform[] shots = { Play.Spawn("Boss_Pattern_1_prefab", Vector3.down).transform,
+			Play.Spawn("Boss_Pattern_9_prefab", Vector3.left).transform };
+		Play.Run("click Pause");
+		Vector3[] headings = { shots[0].up, shots[1].up };
+		Play.Run("wait 1");
 		Assert.True(Shown("Pause_UI"));
 		Assert.Equal("1.0", Text("TimeCheck"));
+		// Shots in flight keep their heading while time stands.
+		for (int i = 0; i < 2; i++) Assert.InRange((shots[i].up - headings[i]).magnitude, 0f, 0.001f);
 
 		Play.Run("click Unpause", "wait 1");
 		Assert.False(Shown("Pause_UI"));
