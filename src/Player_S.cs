@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Player_S : MonoBehaviour 
 {
-	private float halfHeight;
+	private float halfWidth;
 	public float speed = 70.0f;
 	/// <summary>
 	/// Starts negative so the first frame raises speed by 10; afterwards it flips sign at the
@@ -244,7 +244,7 @@ public class Player_S : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		halfHeight = Screen.width * 0.5f;
+		halfWidth = Screen.width * 0.5f;
 		Slow = false;
 		Stun = false;
 		Potion = false;
@@ -264,11 +264,11 @@ public class Player_S : MonoBehaviour
 			{
 			Vector3 wp = Input.GetTouch (0).position;
 			// A touch on the left half of the screen turns left, on the right half right.
-			if(wp.x < halfHeight )
+			if(wp.x < halfWidth )
 				{
 					h = -1.0f;
 				}
-				if(wp.x > halfHeight )
+				if(wp.x > halfWidth )
 				{
 					h = 1.0f;
 				}

@@ -7,7 +7,7 @@ public class Player_left : MonoBehaviour {
 
 	public GameObject PrefabAttack_Left_1;
 	private float nextTime;
-	private float halfHeight;
+	private float halfWidth;
 	
 	public Sprite left_Level_1;
 	public Sprite left_Level_2;
@@ -23,7 +23,7 @@ public class Player_left : MonoBehaviour {
 	void Start () 
 	{
 		nextTime = Time.timeSinceLevelLoad;
-		halfHeight = Screen.width * 0.5f;
+		halfWidth = Screen.width * 0.5f;
 		// Selects the sprite in bands of ten levels, with level 0 included in the first band.
 		if(Main_LeftAttack_Level.LeftAttack_Level >= 0 && Main_LeftAttack_Level.LeftAttack_Level<=10)
 		{
@@ -62,11 +62,11 @@ public class Player_left : MonoBehaviour {
 		if(Input.touchCount > 0 && (Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary || Input.GetTouch (0).phase == TouchPhase.Began))
 		{
 			Vector3 wp = Input.GetTouch (0).position;
-			if(wp.x < halfHeight )
+			if(wp.x < halfWidth )
 			{
 				h = -1.0f;
 			}
-			else if(wp.x > halfHeight )
+			else if(wp.x > halfWidth )
 			{
 				h = 1.0f;
 			}

@@ -6,7 +6,7 @@ using UnityEngine;
 public class Player_right : MonoBehaviour {
 	public GameObject PrefabAttack_Right_1;
 	private float nextTime;
-	private float halfHeight;
+	private float halfWidth;
 	
 	public Sprite right_Level_1;
 	public Sprite right_Level_2;
@@ -22,7 +22,7 @@ public class Player_right : MonoBehaviour {
 	void Start () 
 	{
 		nextTime = Time.timeSinceLevelLoad;
-		halfHeight = Screen.width * 0.5f;
+		halfWidth = Screen.width * 0.5f;
 		// Selects the sprite in bands of ten levels, with level 0 included in the first band;
 		// levels above 60 keep the default sprite.
 		if(Main_RightAttack_Level.RightAttack_Level >= 0 && Main_RightAttack_Level.RightAttack_Level<=10)
@@ -60,11 +60,11 @@ public class Player_right : MonoBehaviour {
 		if(Input.touchCount > 0 && (Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary || Input.GetTouch (0).phase == TouchPhase.Began))
 		{
 			Vector3 wp = Input.GetTouch (0).position;
-			if(wp.x < halfHeight )
+			if(wp.x < halfWidth )
 			{
 				h = -1.0f;
 			}
-			if(wp.x > halfHeight )
+			if(wp.x > halfWidth )
 			{
 				h = 1.0f;
 			}
