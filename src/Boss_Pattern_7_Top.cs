@@ -10,11 +10,11 @@ public class Boss_Pattern_7_Top : MonoBehaviour {
 	void Update () {
 		// Runs whenever ran_LV1 is not 1, with no end time and no invulnerability change.
 		if(Boss_S.ran_LV1 != 1){
-			Pattern_1_Top();
+			Pattern_7_Top();
 		}
 	}
 
-	void Pattern_1_Top() {
+	void Pattern_7_Top() {
 		if(spawnRate_time < Time.timeSinceLevelLoad){
 			spawnRate_time = Time.timeSinceLevelLoad + spawnRate;
 			
