@@ -76,7 +76,7 @@ public class Boss_Pattern_10_Top : MonoBehaviour {
 					rotation_y = Random.Range(-1.1f, 1.1f);
 					// x is always ±1 and y varies within ±1.1, so the volley starts to one side
 					// with some vertical jitter.
-					Vector3 rotation_pl = new Vector3((float)rotation_x, 0 + rotation_y, 0);
+					Vector3 rotation_pl = new Vector3(rotation_x, rotation_y, 0);
 					transform.up = rotation_pl;
 					
 					// 30 shots, each rotated 11 degrees further, cover 330 degrees, leaving a gap

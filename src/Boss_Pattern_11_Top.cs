@@ -85,7 +85,7 @@ public class Boss_Pattern_11_Top : MonoBehaviour {
 	
 	void Spawn2() {
 		Vector3 transform_2 = new Vector3 (-2.0f, 3.5f, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_2, transform.rotation);;
+		Instantiate(PrefabWeapon, transform.position + transform_2, transform.rotation);
 	}
 
 	void Spawn3() {
@@ -95,6 +95,6 @@ public class Boss_Pattern_11_Top : MonoBehaviour {
 
 	void Spawn4() {
 		Vector3 transform_4 = new Vector3 (-2.0f, 0, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_4, transform.rotation);;
+		Instantiate(PrefabWeapon, transform.position + transform_4, transform.rotation);
 	}
 }

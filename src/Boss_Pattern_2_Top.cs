@@ -64,7 +64,7 @@ public class Boss_Pattern_2_Top : MonoBehaviour {
 					// The int overload gives 0 to 359; it is added to the current rotation, so
 					// headings build on each other.
 					rotation = Random.Range(0, 360);
-					transform.Rotate(Vector3.back * (float)rotation);
+					transform.Rotate(Vector3.back * rotation);
 					Spawn();
 				}
 			}

@@ -75,7 +75,7 @@ public class Boss_Pattern_3_Top : MonoBehaviour {
 	
 	void Spawn2() {
 		Vector3 transform_2 = new Vector3 (1.73f, 0f, 0.2f);
-		Instantiate(PrefabWeapon, transform_2, transform.rotation);;
+		Instantiate(PrefabWeapon, transform_2, transform.rotation);
 	}
 	
 	void Spawn3() {
@@ -85,6 +85,6 @@ public class Boss_Pattern_3_Top : MonoBehaviour {
 	
 	void Spawn4() {
 		Vector3 transform_4 = new Vector3 (0, -1.7f, 0.2f);
-		Instantiate(PrefabWeapon, transform_4, transform.rotation);;
+		Instantiate(PrefabWeapon, transform_4, transform.rotation);
 	}
 }

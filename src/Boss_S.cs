@@ -254,7 +254,7 @@ public class Boss_S : MonoBehaviour {
 			
 			// Second pause band from 0.30 to 0.10, with the same one-time report and 5 second
 			// timer as the first.
-			if (Health * 10e-6f < 0.30f && Health * 10e-6f >= 0.10f) // 0.30
+			if (Health * 10e-6f < 0.30f && Health * 10e-6f >= 0.10f)
 			{
 				ran_LV2 = 0;
 				ran_LV2_2 = 0;
