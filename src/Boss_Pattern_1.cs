@@ -53,13 +53,10 @@ public class Boss_Pattern_1 : MonoBehaviour {
 		if(other.tag == "Player")
 		{
 			Object.Destroy (gameObject);
-			// This local hides the transform member, so the member is reached through
-			// this.transform below.
-			Vector3 transform;
 			// z is pinned to -0.2 so the explosion sits at a fixed depth, whatever depth the
 			// projectile had.
-			transform = new Vector3 (this.transform.position.x, this.transform.position.y, -0.2f);
-			Instantiate (Explosion_pat_1, transform, this.transform.rotation);
+			Vector3 position = new Vector3 (transform.position.x, transform.position.y, -0.2f);
+			Instantiate (Explosion_pat_1, position, transform.rotation);
 		}
 		
 	}

@@ -60,9 +60,7 @@ public class Boss_S : MonoBehaviour {
 	/// </summary>
 	public Vector4 hexColor(float r, float g, float b, float a) 
 	{
-		Vector4 hexColor = new Vector4( r/255, g/255, b/255, a/255 );
-
-		return hexColor;
+		return new Vector4( r/255, g/255, b/255, a/255 );
 	}
 
 	void OnTriggerEnter(Collider other) 
@@ -459,20 +457,17 @@ public class Boss_S : MonoBehaviour {
 	
 	void Exp_1() 
 	{
-		Vector3 v3Pos;
-		v3Pos = new Vector3(transform.position.x + 0.41f, transform.position.y + 0.70f, -0.2f);
+		Vector3 v3Pos = new Vector3(transform.position.x + 0.41f, transform.position.y + 0.70f, -0.2f);
 		Instantiate (Explosion_Boss_1, v3Pos, transform.rotation);
 	}
 	void Exp_2() 
 	{
-		Vector3 v3Pos;
-		v3Pos = new Vector3(transform.position.x - 0.618f, transform.position.y + 0.141f, -0.2f);
+		Vector3 v3Pos = new Vector3(transform.position.x - 0.618f, transform.position.y + 0.141f, -0.2f);
 		Instantiate (Explosion_Boss_2, v3Pos, transform.rotation);
 	}
 	void Exp_3() 
 	{
-		Vector3 v3Pos;
-		v3Pos = new Vector3(transform.position.x + 0.664f, transform.position.y - 0.315f, -0.2f);
+		Vector3 v3Pos = new Vector3(transform.position.x + 0.664f, transform.position.y - 0.315f, -0.2f);
 		Instantiate (Explosion_Boss_3, v3Pos, transform.rotation);
 	}
 }

@@ -30,7 +30,6 @@ public class Logo_Intro : MonoBehaviour {
 
 	public Vector4 hexColor(float r, float g, float b, float a)
 	{
-		Vector4 shift = new Vector4(r/255.0f, g/255.0f, b/255.0f , a/255.0f);
-		return shift;
+		return new Vector4(r/255.0f, g/255.0f, b/255.0f , a/255.0f);
 	}
 }

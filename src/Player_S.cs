@@ -89,10 +89,7 @@ public class Player_S : MonoBehaviour
 	/// </summary>
 	public Vector4 hexColor(float r, float g, float b, float a)
 	{
-		Vector4 shift = new Vector4(r/255.0f, g/255.0f, b/255.0f , a/255.0f);
-
-
-		return shift;
+		return new Vector4(r/255.0f, g/255.0f, b/255.0f , a/255.0f);
 	}
 
 	/// <summary>
@@ -448,53 +445,45 @@ public class Player_S : MonoBehaviour
 			Player_right.renderer.material.SetColor("_Color", Color.white);
 			Potion = false;
 		}
+
+		Player_x = transform.position.x;
+		Player_y = transform.position.y;
+
+		// When Player_y is exactly 0 the previous sign is kept, so explosion offsets never
+		// collapse to zero after the first move.
+		if(Player_y > 0)
 		{
-			Vector3 playerPosition = transform.position;
-			Player_x = playerPosition.x;
+			Explosion_Position_y = 1;
+		}
 
-			Player_y = transform.position.y;
-
-			// When Player_y is exactly 0 the previous sign is kept, so explosion offsets never
-			// collapse to zero after the first move.
-			if(Player_y > 0)
-			{
-				Explosion_Position_y = 1;
-			}
-
-			if(Player_y < 0)
-			{
-				Explosion_Position_y = -1;
-			}
+		if(Player_y < 0)
+		{
+			Explosion_Position_y = -1;
 		}
 	}
 
 	void Super_1()
 	{
-		Vector3 playerPosition;
-		playerPosition = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-		Instantiate(PrefabAttack_Super, playerPosition, transform.rotation);
+		Instantiate(PrefabAttack_Super, transform.position, transform.rotation);
 	}
 
 	void Exp_base()
 	{
-		Vector3 playerPosition;
 		// The offset scales with the sign of y, placing the effect on the side facing away from
 		// the centre.
-		playerPosition = new Vector3(Player.transform.position.x + 0.18f * Explosion_Position_y, Player.transform.position.y + 0.34f * Explosion_Position_y, -0.2f);
-		Instantiate(Explosion_base, playerPosition, transform.rotation);
+		Vector3 position = new Vector3(Player.transform.position.x + 0.18f * Explosion_Position_y, Player.transform.position.y + 0.34f * Explosion_Position_y, -0.2f);
+		Instantiate(Explosion_base, position, transform.rotation);
 	}
 
 	void Exp_2()
 	{
-		Vector3 playerPosition;
-		playerPosition = new Vector3(Player.transform.position.x, Player.transform.position.y + 0.4f * Explosion_Position_y, -0.2f);
-		Instantiate(Explosion_2, playerPosition, transform.rotation);
+		Vector3 position = new Vector3(Player.transform.position.x, Player.transform.position.y + 0.4f * Explosion_Position_y, -0.2f);
+		Instantiate(Explosion_2, position, transform.rotation);
 	}
 
 	void Exp_5()
 	{
-		Vector3 playerPosition;
-		playerPosition = new Vector3(Player.transform.position.x, Player.transform.position.y - 0.3f * Explosion_Position_y, 0.1f);
-		Instantiate(Explosion_5, playerPosition, transform.rotation);
+		Vector3 position = new Vector3(Player.transform.position.x, Player.transform.position.y - 0.3f * Explosion_Position_y, 0.1f);
+		Instantiate(Explosion_5, position, transform.rotation);
 	}
 }

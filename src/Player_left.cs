@@ -89,8 +89,6 @@ public class Player_left : MonoBehaviour {
 	
 	void Left_1()
 	{
-		Vector3 playerPosition;
-		playerPosition = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-		Instantiate(PrefabAttack_Left_1, playerPosition, transform.rotation);
+		Instantiate(PrefabAttack_Left_1, transform.position, transform.rotation);
 	}
 }

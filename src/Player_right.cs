@@ -87,8 +87,6 @@ public class Player_right : MonoBehaviour {
 	
 	void Right_1()
 	{
-		Vector3 playerPosition;
-		playerPosition = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-		Instantiate(PrefabAttack_Right_1, playerPosition, transform.rotation);
+		Instantiate(PrefabAttack_Right_1, transform.position, transform.rotation);
 	}
 }
