@@ -79,22 +79,22 @@ public class Boss_Pattern_11_Top : MonoBehaviour {
 	
 	void Spawn1() {
 		// Four emitters in a 4-unit-wide box, 3.5 high above and level with the boss.
-		Vector3 transform_1 = new Vector3 (2.0f, 3.5f, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_1, transform.rotation);
+		Vector3 offset_1 = new Vector3 (2.0f, 3.5f, 0);
+		Instantiate(PrefabWeapon, transform.position + offset_1, transform.rotation);
 	}
 	
 	void Spawn2() {
-		Vector3 transform_2 = new Vector3 (-2.0f, 3.5f, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_2, transform.rotation);
+		Vector3 offset_2 = new Vector3 (-2.0f, 3.5f, 0);
+		Instantiate(PrefabWeapon, transform.position + offset_2, transform.rotation);
 	}
 
 	void Spawn3() {
-		Vector3 transform_3 = new Vector3 (2.0f, 0f, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_3, transform.rotation);
+		Vector3 offset_3 = new Vector3 (2.0f, 0f, 0);
+		Instantiate(PrefabWeapon, transform.position + offset_3, transform.rotation);
 	}
 
 	void Spawn4() {
-		Vector3 transform_4 = new Vector3 (-2.0f, 0, 0);
-		Instantiate(PrefabWeapon, transform.position + transform_4, transform.rotation);
+		Vector3 offset_4 = new Vector3 (-2.0f, 0, 0);
+		Instantiate(PrefabWeapon, transform.position + offset_4, transform.rotation);
 	}
 }

@@ -67,24 +67,24 @@ public class Boss_Pattern_3_Top : MonoBehaviour {
 	}
 	
 	void Spawn1() {
-		Vector3 transform_1 = new Vector3 (0f, 1.7f, 0.2f);
+		Vector3 position_1 = new Vector3 (0f, 1.7f, 0.2f);
 		// These are world positions, not offsets from the boss: four points about 1.7 units from
 		// the origin.
-		Instantiate(PrefabWeapon, transform_1, transform.rotation);
+		Instantiate(PrefabWeapon, position_1, transform.rotation);
 	}
 	
 	void Spawn2() {
-		Vector3 transform_2 = new Vector3 (1.73f, 0f, 0.2f);
-		Instantiate(PrefabWeapon, transform_2, transform.rotation);
+		Vector3 position_2 = new Vector3 (1.73f, 0f, 0.2f);
+		Instantiate(PrefabWeapon, position_2, transform.rotation);
 	}
 	
 	void Spawn3() {
-		Vector3 transform_3 = new Vector3 (-1.73f, 0f, 0.2f);
-		Instantiate(PrefabWeapon, transform_3, transform.rotation);
+		Vector3 position_3 = new Vector3 (-1.73f, 0f, 0.2f);
+		Instantiate(PrefabWeapon, position_3, transform.rotation);
 	}
 	
 	void Spawn4() {
-		Vector3 transform_4 = new Vector3 (0, -1.7f, 0.2f);
-		Instantiate(PrefabWeapon, transform_4, transform.rotation);
+		Vector3 position_4 = new Vector3 (0, -1.7f, 0.2f);
+		Instantiate(PrefabWeapon, position_4, transform.rotation);
 	}
 }
